@@ -92,7 +92,7 @@ namespace PWMS.Tests
         {
             foreach (string name in new[] { "cboPort", "comboBox2", "扫描可用串口", "全部串口" })
             {
-                Assert.Equal(!locked, form.Controls.Find(name, true).Single().Enabled);
+                Assert.Equal(!locked, Find<Control>(form, name).Enabled);
             }
         }
 
