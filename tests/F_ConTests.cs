@@ -20,9 +20,11 @@ namespace PWMS.Tests
             Reset();
         }
 
-        // Shuts the port by a click if a test left it open, and puts MyMeans back.
+        // Puts MyMeans back, then shuts the port by a click (with a preset chosen) if a test left it
+        // open.
         public void Dispose()
         {
+            Reset();
             if (MyMeans.bOpenOrClose)
             {
                 using (F_Con form = Open())
@@ -30,7 +32,6 @@ namespace PWMS.Tests
                     Find<Button>(form, "btnOpenOrClose").PerformClick();
                 }
             }
-            Reset();
         }
 
         private static void Reset()
@@ -111,6 +112,44 @@ namespace PWMS.Tests
                 Button button = Find<Button>(form, "btnOpenOrClose");
                 Assert.Equal("Close", button.Text);
                 Assert.Equal(System.Drawing.Color.Lime, button.BackColor);
+                Assert.True(MyMeans.bOpenOrClose);
+                Assert.Contains("speed 19200 baud", Stty(SerialPortPath()));
+            }
+        }
+
+        [Fact]
+        public void HighSpeedPresetOpensAt57600()
+        {
+            using (F_Con form = Open())
+            {
+                Click(form, 7);
+                Assert.Equal("57600,7,E,1", MyMeans.strPortSetting);
+                Assert.Contains("speed 57600 baud", Stty(SerialPortPath()));
+            }
+        }
+
+        [Fact]
+        public void OpenWithNoPresetWarnsAndKeepsTheEarlierSettings()
+        {
+            MyMeans.iBaudRate = 19200;
+            bool warned = false;
+            using (F_Con form = Open())
+            using (Timer dismiss = new Timer())
+            {
+                // Closes the warning box once it shows.
+                dismiss.Interval = 100;
+                dismiss.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                    {
+                        warned = true;
+                        box.Close();
+                    }
+                };
+                dismiss.Start();
+                Click(form, -1);
+                Assert.True(warned);
+                Assert.Equal(-1, MyMeans.CBox2SIndex);
                 Assert.True(MyMeans.bOpenOrClose);
                 Assert.Contains("speed 19200 baud", Stty(SerialPortPath()));
             }

@@ -16,7 +16,7 @@ namespace PWMS.PerForm
         {
             // The preset text and index are saved on every click, so the next F_Con_Load reselects
             // this preset.
-            DataClass.MyMeans.strPortSetting = comboBox2.SelectedItem.ToString();
+            DataClass.MyMeans.strPortSetting = comboBox2.SelectedItem?.ToString();
             DataClass.MyMeans.CBox2SIndex = comboBox2.SelectedIndex;
             // Each preset index fixes baud rate, data bits and parity together, and stop bits are
             // always One in the open call below. For example, index 3 gives 19200 baud, 7 data
@@ -54,12 +54,12 @@ namespace PWMS.PerForm
                     DataClass.MyMeans.iParity = System.IO.Ports.Parity.Even;
                     break;
                 case 6:
-                    DataClass.MyMeans.iBaudRate = 38400;
+                    DataClass.MyMeans.iBaudRate = 57600;
                     DataClass.MyMeans.iDataBits = 8;
                     DataClass.MyMeans.iParity = System.IO.Ports.Parity.None;
                     break;
                 case 7:
-                    DataClass.MyMeans.iBaudRate = 38400;
+                    DataClass.MyMeans.iBaudRate = 57600;
                     DataClass.MyMeans.iDataBits = 7;
                     DataClass.MyMeans.iParity = System.IO.Ports.Parity.Even;
                     break;
