@@ -6,7 +6,7 @@ namespace PWMS.PerForm
 {
     public partial class F_Con : Form
     {
-        private MyModule MyMenu=new MyModule();
+        private MyModule myModule = new MyModule();
 
         public F_Con()
         {
